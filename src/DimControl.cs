@@ -1,7 +1,8 @@
 using Autodesk.AutoCAD.ApplicationServices;
 using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.DatabaseServices.Filters;
 using System;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using System.IO;
 using System.Collections.Generic;
@@ -363,6 +364,52 @@ namespace MelveVio
                 case 3: return 25.4;
                 default: return 0;
             }
+        }
+
+        /// <summary>
+        /// Makes the tab's style, layer, paper height, scale, precision, rounding and zero
+        /// suppression current, then starts the dimension command.
+        /// </summary>
+        private void RunCmd(string cmd)
+        {
+            Document doc = Application.DocumentManager.MdiActiveDocument;
+            Database db = doc.Database;
+            using (doc.LockDocument())
+            {
+                using (Transaction tr = db.TransactionManager.StartTransaction())
+                {
+                    ObjectId styleId = db.DimStyleTableId.GetObject<DimStyleTable>()[_style];
+                    db.Dimstyle = styleId;
+                    db.SetDimstyleData(styleId.GetObject<DimStyleTableRecord>());
+                    tr.Commit();
+                }
+                // "." puts the dimensions on the current layer.
+                Application.SetSystemVariable("DIMLAYER", optCurrent.Checked ? "." : _layer);
+                RadioButton size = grpSize.Controls.OfType<RadioButton>().First(o => o.Checked);
+                double height;
+                if (double.TryParse(size == optCustom ? txtCust.Text : size.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out height))
+                {
+                    Application.SetSystemVariable("DIMTXT", height);
+                }
+                // In model space the scale "1/50" gives 50 mm of drawing for 1 mm of paper, which is
+                // then counted in the object unit. Paper space is drawn at 1/1.
+                double scale;
+                if (!_space)
+                {
+                    Application.SetSystemVariable("DIMSCALE", 1.0);
+                }
+                else if (double.TryParse(cboScale.Text.Substring(cboScale.Text.IndexOf('/') + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out scale))
+                {
+                    Application.SetSystemVariable("DIMSCALE", scale / indexToUnit(cboUnit.SelectedIndex));
+                }
+                Application.SetSystemVariable("DIMDEC", cboPrecision.SelectedIndex);
+                // The step that chkRound shows: 5 in the first dropped decimal.
+                Application.SetSystemVariable("DIMRND", chkRound.Checked ? 5 / Math.Pow(10, cboPrecision.SelectedIndex) : 0.0);
+                Application.SetSystemVariable("DIMZIN", chkDimzin.Checked ? 8 : 0);
+                // Making the style current has reset DIMLFAC to the style's value.
+                Application.SetSystemVariable("DIMLFAC", _lfac);
+            }
+            doc.SendStringToExecute(cmd, true, false, false);
         }
 
         private void cmdLinear_Click(object sender, EventArgs e)
