@@ -120,7 +120,7 @@ namespace MelveVio
                 }
                 if (AnnotPalette.txtControl != null)
                 {
-                    AnnotPalette.txtControl.cboUnit.SelectedItem = cboUnit.SelectedIndex;
+                    AnnotPalette.txtControl.cboUnit.SelectedIndex = cboUnit.SelectedIndex;
                 }
             }
         }

@@ -305,7 +305,7 @@ namespace MelveVio
         {
             const string cmd = "CnTexte ";
 
-            string args = cmd;
+            string args = "";
             // The cases follow the item order in cboScale, e.g. index 5 is "1/50" and sends "1
             // 50,1 ". Adding or reordering items requires changing both places. With nothing
             // selected (index -1), no scale is appended.
@@ -449,6 +449,7 @@ namespace MelveVio
             string deb = "W\n1\n" + p.X + "," + p.Y + ",0\n\n";
 
             string com = deb + cmd + args;
+            doc.CommandWillStart += PauseForPoint;
             doc.SendStringToExecute(com, false, false, true);
             
 
