@@ -31,6 +31,7 @@ namespace Autodesk.AutoCAD.Windows
         public void Add(string name, Control control)
         {
             TabPage palette = new TabPage(name);
+            control.Dock = DockStyle.Fill;
             palette.Controls.Add(control);
             palettes.TabPages.Add(palette);
         }
