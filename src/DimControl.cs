@@ -271,7 +271,7 @@ namespace MelveVio
                             {
                                 // Replace overwrites same-named styles already in the drawing with
                                 // the template versions.
-                                db.WblockCloneObjects(ids, db.DimStyleTableId, map, DuplicateRecordCloning.Replace, false);
+                                sourceDB.WblockCloneObjects(ids, db.DimStyleTableId, map, DuplicateRecordCloning.Replace, false);
                             }
                             tr.Commit();
                         }

@@ -674,7 +674,7 @@ namespace MelveVio
                             {
                                 // Replace overwrites a same-named style already in the drawing,
                                 // even one missing from a stale _curStyles.
-                                db.WblockCloneObjects(forCloning, db.TextStyleTableId, map, DuplicateRecordCloning.Replace,false);
+                                sourceDb.WblockCloneObjects(forCloning, db.TextStyleTableId, map, DuplicateRecordCloning.Replace,false);
 
                             }
                             trans.Commit();

@@ -259,11 +259,15 @@ namespace Autodesk.AutoCAD.DatabaseServices
             }
         }
 
-        /// <summary>Copies the records, by name, into the owner table of this drawing.</summary>
+        /// <summary>
+        /// Called on the source drawing: copies its records, by name, into the owner table, which
+        /// may be in another drawing. Records of another drawing are refused (eWrongDatabase).
+        /// </summary>
         public void WblockCloneObjects(ObjectIdCollection identifiers, ObjectId id, IdMapping mapping, DuplicateRecordCloning cloning, bool deferTranslation)
         {
             foreach (ObjectId source in identifiers)
             {
+                if (source.Target.Database != this) throw new InvalidOperationException("eWrongDatabase");
                 ((SymbolTable)id.Target).Put(((SymbolTableRecord)source.Target).Copy());
             }
         }
