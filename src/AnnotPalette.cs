@@ -17,13 +17,13 @@ namespace MelveVio
 
 
         /// <summary>
-        /// Each construction replaces the static tab controls, but a palette set that already
-        /// exists keeps showing the controls it was first given.
+        /// The tab controls are built once, like the palette set that shows them; a later
+        /// construction (CNANNOT in another drawing) keeps them.
         /// </summary>
         public AnnotPalette()
         {
-            txtControl = new TxtControl();
-            dimControl = new DimControl();
+            txtControl = txtControl ?? new TxtControl();
+            dimControl = dimControl ?? new DimControl();
         }
 
         public void Show()

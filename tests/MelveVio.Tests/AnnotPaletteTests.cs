@@ -20,16 +20,27 @@ namespace MelveVio.Tests
         }
 
         [Fact]
-        public void Show_OpensPaletteSetWithTexteAndCotationTabs()
+        public void Show_OpensPaletteSetWithTexteAndCotationTabs_KeptInAnotherDrawing()
         {
+            TxtControl txt;
+            DimControl dim;
+            BuildTabs(out txt, out dim);
             new AnnotPalette().Show();
 
             PaletteSet shown = Field<PaletteSet>(typeof(AnnotPalette), "pSet");
             Assert.True(shown.Visible);
             TabControl tabs = shown.Controls.OfType<TabControl>().Single();
             Assert.Equal(new[] { "Texte", "Cotation" }, tabs.TabPages.Cast<TabPage>().Select(p => p.Text));
-            Assert.IsType<TxtControl>(tabs.TabPages[0].Controls[0]);
-            Assert.IsType<DimControl>(tabs.TabPages[1].Controls[0]);
+            Assert.Same(txt, tabs.TabPages[0].Controls[0]);
+            Assert.Same(dim, tabs.TabPages[1].Controls[0]);
+
+            // CNANNOT in a second drawing makes another instance of the command class.
+            Open();
+            new AnnotPalette().Show();
+
+            Assert.Same(shown, Field<PaletteSet>(typeof(AnnotPalette), "pSet"));
+            Assert.Same(txt, Field<TxtControl>(typeof(AnnotPalette), "txtControl"));
+            Assert.Same(dim, Field<DimControl>(typeof(AnnotPalette), "dimControl"));
         }
     }
 }

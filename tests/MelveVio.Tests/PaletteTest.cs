@@ -58,9 +58,14 @@ namespace MelveVio.Tests
             Console.SetIn(new StringReader(lines));
         }
 
-        /// <summary>Builds the two tabs as CNANNOT does.</summary>
+        /// <summary>Builds the two tabs as CNANNOT does, first in the session.</summary>
         protected static void BuildTabs(out TxtControl txt, out DimControl dim)
         {
+            Field<Form>(typeof(AnnotPalette), "pSet")?.Dispose();
+            foreach (string name in new[] { "pSet", "txtControl", "dimControl" })
+            {
+                typeof(AnnotPalette).GetField(name, Members).SetValue(null, null);
+            }
             new AnnotPalette();
             txt = Field<TxtControl>(typeof(AnnotPalette), "txtControl");
             dim = Field<DimControl>(typeof(AnnotPalette), "dimControl");
