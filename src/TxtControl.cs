@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Autodesk.AutoCAD.ApplicationServices;
@@ -260,7 +261,7 @@ namespace MelveVio
                                 Point3d pt = ppr.Value;
                                 // Plain left justification needs no _j option. Example: pt
                                 // (10,20,0), rotation "0.0" gives "10,20,0\n\n0.0\n".
-                                string args =  _just == "G" ? String.Format("{0},{1},{2}\n\n{3}\n", pt.X, pt.Y, pt.Z, _rotation) : String.Format("_j\n{0}\n{1},{2},{3}\n\n{4}\n", _just, pt.X, pt.Y, pt.Z, _rotation);
+                                string args =  _just == "G" ? String.Format(CultureInfo.InvariantCulture, "{0},{1},{2}\n\n{3}\n", pt.X, pt.Y, pt.Z, _rotation) : String.Format(CultureInfo.InvariantCulture, "_j\n{0}\n{1},{2},{3}\n\n{4}\n", _just, pt.X, pt.Y, pt.Z, _rotation);
                                 doc.SendStringToExecute(args, false, false, true);
                             }
                             else
@@ -280,7 +281,7 @@ namespace MelveVio
                                 Point3d pt = ppr.Value;
                                 // Top-left ("HG") skips the _j option. Every other justification
                                 // inserts "_j" and its code before the "_r" rotation.
-                                string args = _just == "HG" ? String.Format("{0},{1},{2}\n_r\n{3}\n", pt.X, pt.Y, pt.Z, _rotation) : String.Format("{0},{1},{2}\n_j\n{3}\n_r\n{4}\n", pt.X, pt.Y, pt.Z, _just, _rotation);
+                                string args = _just == "HG" ? String.Format(CultureInfo.InvariantCulture, "{0},{1},{2}\n_r\n{3}\n", pt.X, pt.Y, pt.Z, _rotation) : String.Format(CultureInfo.InvariantCulture, "{0},{1},{2}\n_j\n{3}\n_r\n{4}\n", pt.X, pt.Y, pt.Z, _just, _rotation);
                                 doc.SendStringToExecute(args, false, false, true);
                             }
                             else
@@ -446,7 +447,7 @@ namespace MelveVio
             Point3d p = ppRes.Value;
             // Z is always sent as 0, whatever the picked point's elevation. Example: a pick at
             // (12,40) gives "W\n1\n12,40,0\n\n".
-            string deb = "W\n1\n" + p.X + "," + p.Y + ",0\n\n";
+            string deb = "W\n1\n" + p.X.ToString(CultureInfo.InvariantCulture) + "," + p.Y.ToString(CultureInfo.InvariantCulture) + ",0\n\n";
 
             string com = deb + cmd + args;
             doc.CommandWillStart += PauseForPoint;

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -33,13 +34,23 @@ namespace MelveVio.Tests
         {
             TxtControl txt = BuildTxt();
             Field<RadioButton>(txt, "optMC").Checked = true;
-            Input("12,40\n10,20\n");
+            Input("12.5,40\n10,20.25\n");
 
-            Raise(Field<Button>(txt, "cmdDoIt"), "Click");
-            StartCommand("DTEXT");
+            // The command line takes points with a decimal point, whatever the system's culture.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                Raise(Field<Button>(txt, "cmdDoIt"), "Click");
+                StartCommand("DTEXT");
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
-            Assert.Contains("W\n1\n12,40,0\n\nCnTexte 1 50,1 10 1 6.25 \n0\n1\nStandard\n\n", CommandLine.ToString());
-            Assert.EndsWith("_j\nMC\n10,20,0\n\n0.0\n", CommandLine.ToString());
+            Assert.Contains("W\n1\n12.5,40,0\n\nCnTexte 1 50,1 10 1 6.25 \n0\n1\nStandard\n\n", CommandLine.ToString());
+            Assert.EndsWith("_j\nMC\n10,20.25,0\n\n0.0\n", CommandLine.ToString());
 
             // A custom height, multiline text on the current layer.
             Field<RadioButton>(txt, "optCustom").Checked = true;
