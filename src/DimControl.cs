@@ -18,6 +18,7 @@ namespace MelveVio
 
         public DimControl()
         {
+            _curStyles = getDimStyles();
             getCnStyle();
             InitializeComponent();
 

@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Autodesk.AutoCAD.DatabaseServices;
 using Xunit;
+using Application = Autodesk.AutoCAD.ApplicationServices.Core.Application;
 
 namespace MelveVio.Tests
 {
@@ -86,6 +88,14 @@ namespace MelveVio.Tests
             ComboBox list = Field<ComboBox>(dim, "cboStyle");
             Assert.Equal(new[] { "Cn_Cotation", "Cn_Cotation_Pouces", "Standard" }, list.Items.Cast<string>().OrderBy(s => s));
             Assert.Equal("Cn_Cotation", list.SelectedItem);
+
+            // A drawing that has the styles keeps its own, the template's are not copied over them.
+            Open(Styles.SelectMany(s => Children.Select(c => "DIMSTYLE\t" + s + c)).ToArray());
+            Func<DimStyleTableRecord> own = () => Application.DocumentManager.MdiActiveDocument.Database.DimStyleTableId.GetObject<DimStyleTable>()["Cn_Cotation"].GetObject<DimStyleTableRecord>();
+            DimStyleTableRecord before = own();
+            BuildDim();
+
+            Assert.Same(before, own());
         }
 
         [Fact]
