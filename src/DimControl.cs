@@ -167,9 +167,9 @@ namespace MelveVio
             {
                 _style = "Cn_Cotation";
                 _curStyles.Add("Cn_Cotation");
-                cboStyle.Items.Add("Cn_Cotation");
+                if (!cboStyle.Items.Contains("Cn_Cotation")) cboStyle.Items.Add("Cn_Cotation");
                 _curStyles.Add("Cn_Cotation_Pouces");
-                cboStyle.Items.Add("Cn_Cotation_Pouces");
+                if (!cboStyle.Items.Contains("Cn_Cotation_Pouces")) cboStyle.Items.Add("Cn_Cotation_Pouces");
                 cboStyle.SelectedItem = "Cn_Cotation";
             }
             else
@@ -187,7 +187,7 @@ namespace MelveVio
         
         private void cboStyle_DropDownClosed(object sender, EventArgs e)
         {
-            if (AnnotPalette.pSet.Dock != Autodesk.AutoCAD.Windows.DockSides.None) { AnnotPalette.pSet.KeepFocus = true; }
+            if (AnnotPalette.pSet.Dock != Autodesk.AutoCAD.Windows.DockSides.None) { AnnotPalette.pSet.KeepFocus = false; }
         }
         
         private void cboLayer_DropDown(object sender, EventArgs e)
@@ -197,7 +197,7 @@ namespace MelveVio
         
         private void cboLayer_DropDownClosed(object sender, EventArgs e)
         {
-            if (AnnotPalette.pSet.Dock != Autodesk.AutoCAD.Windows.DockSides.None) { AnnotPalette.pSet.KeepFocus = true; }
+            if (AnnotPalette.pSet.Dock != Autodesk.AutoCAD.Windows.DockSides.None) { AnnotPalette.pSet.KeepFocus = false; }
         }
         
         private void optCustom_CheckedChanged(object sender, EventArgs e)

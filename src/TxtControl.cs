@@ -476,8 +476,11 @@ namespace MelveVio
                 _style = "Cn_Annotation";
                 // Keeps the local list in step with the drawing so a later Contains check finds
                 // the style.
-                _curStyles.Add("Cn_Annotation");
-                cboStyle.Items.Add("Cn_Annotation");
+                if (!_curStyles.Contains("Cn_Annotation"))
+                {
+                    _curStyles.Add("Cn_Annotation");
+                    cboStyle.Items.Add("Cn_Annotation");
+                }
                 cboStyle.SelectedItem = "Cn_Annotation";
             }
             else
@@ -487,8 +490,8 @@ namespace MelveVio
         }
 
         /// <summary>
-        /// While the palette set is docked, it keeps focus so opening or closing the list does not
-        /// send focus back to the drawing.
+        /// While the palette set is docked, it keeps focus while the list is open, so the list does
+        /// not send focus back to the drawing; closing the list lets the focus go.
         /// </summary>
         private void cboStyle_DropDown(object sender, EventArgs e)
         {
@@ -502,7 +505,7 @@ namespace MelveVio
         {
             if (AnnotPalette.pSet.Dock != DockSides.None)
             {
-                AnnotPalette.pSet.KeepFocus = true;
+                AnnotPalette.pSet.KeepFocus = false;
             }
         }
 
@@ -510,7 +513,7 @@ namespace MelveVio
         {
             if (AnnotPalette.pSet.Dock != DockSides.None)
             {
-                AnnotPalette.pSet.KeepFocus = true;
+                AnnotPalette.pSet.KeepFocus = false;
             }
         }
 
