@@ -86,8 +86,7 @@ namespace MelveVio
         {
             get
             {
-                object r = Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable("CLAYER");
-                return (string)r;
+                return (string)Autodesk.AutoCAD.ApplicationServices.Core.Application.GetSystemVariable("CLAYER");
             }
         }
         internal static List<string> GetLayerNames()
@@ -124,7 +123,7 @@ namespace MelveVio
                     return -1;
                 }
 
-                Xrecord xrec = ((Xrecord)tr.GetObject(xdic.GetAt("ModelSpaceUnit"), OpenMode.ForRead));
+                Xrecord xrec = (Xrecord)tr.GetObject(xdic.GetAt("ModelSpaceUnit"), OpenMode.ForRead);
                 // The preference is written as a DxfCode.Int16 value, so its boxed value is a
                 // short. Casting straight to int would throw, so the short cast comes first and
                 // then widens.
@@ -135,14 +134,14 @@ namespace MelveVio
         {
             Document doc = Autodesk.AutoCAD.ApplicationServices.Core.Application.DocumentManager.MdiActiveDocument;
             Database db = doc.Database;
-            using (DocumentLock l = doc.LockDocument())
+            using (doc.LockDocument())
             {
                 // Writing to the named object dictionary needs the document lock, because this
                 // runs from the palette rather than from a command.
                 using (Transaction tr = db.TransactionManager.StartTransaction())
                 {
                     DBDictionary xdic = (DBDictionary)tr.GetObject(db.NamedObjectsDictionaryId, OpenMode.ForRead);
-                    DBDictionary sub = (DBDictionary)xdic.GetOrCreateNamedDictionary("LANLAVAN_PREFERENCES");
+                    DBDictionary sub = xdic.GetOrCreateNamedDictionary("LANLAVAN_PREFERENCES");
 
                     sub.SetXrecordData("ModelSpaceUnit",
                         new TypedValue[1] { new TypedValue((int)DxfCode.Int16, msu) }
