@@ -308,8 +308,7 @@ namespace MelveVio
 
         private double getCurDimlfac()
         {
-            double lfac = (double)Application.GetSystemVariable("DIMLFAC");
-            return lfac;
+            return (double)Application.GetSystemVariable("DIMLFAC");
         }
 
         private int getCurDimUnit(double lFac)
@@ -330,7 +329,7 @@ namespace MelveVio
                     if (lFac == 10) return 0;
                     if (lFac == 1) return 1;
                     if (lFac == 0.01) return 2;
-                    if (Math.Abs(lFac - (1 / (2.54))) < 0.0000000001) return 3;
+                    if (Math.Abs(lFac - (1 / 2.54)) < 0.0000000001) return 3;
                     return 4;
                 case 2:     //m
                     if (lFac == 1000) return 0;
