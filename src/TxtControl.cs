@@ -148,7 +148,7 @@ namespace MelveVio
             cboLayer.Items.Clear();
             foreach (string layer in layers)
             {
-                cboLayer.Items.Add((layer));
+                cboLayer.Items.Add(layer);
             }
             // If the remembered layer was deleted or renamed, fall back to the current layer.
             if (layers.Contains(_layer))
@@ -667,8 +667,7 @@ namespace MelveVio
                     using (Database sourceDb = new Database(false, true))
                     {
                         sourceDb.ReadDwgFile(fileName, FileShare.ReadWrite, true, null);
-                        Transaction trans = sourceDb.TransactionManager.StartTransaction();
-                        using (trans)
+                        using (Transaction trans = sourceDb.TransactionManager.StartTransaction())
                         {
                             TextStyleTable tt = sourceDb.TextStyleTableId.GetObject<TextStyleTable>(OpenMode.ForRead, false, false);
                             if (!tt.Has("Cn_Annotation")) return false;
@@ -698,7 +697,6 @@ namespace MelveVio
             
             Document doc = Application.DocumentManager.MdiActiveDocument;
             Database db = doc.Database;
-            Editor ed = doc.Editor;
 
             using (Transaction tr = db.TransactionManager.StartTransaction())
             {
@@ -712,7 +710,6 @@ namespace MelveVio
         {
             
             Document doc = Application.DocumentManager.MdiActiveDocument;
-            Database db = doc.Database;
             Editor ed = doc.Editor;
             using (doc.LockDocument())
             {
