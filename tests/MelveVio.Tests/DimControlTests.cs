@@ -11,6 +11,8 @@ namespace MelveVio.Tests
     {
         static readonly string[] Styles = { "Cn_Cotation", "Cn_Cotation_Pouces" };
         static readonly string[] Children = { "", "$0", "$2", "$3", "$4", "$6", "$7" };
+        static readonly string[] AllStyles = Styles.SelectMany(s => Children.Select(c => s + c)).ToArray();
+        static readonly string[] Records = AllStyles.Select(s => "DIMSTYLE\t" + s).ToArray();
 
         static DimControl BuildDim()
         {
@@ -81,7 +83,7 @@ namespace MelveVio.Tests
         {
             DimControl dim = BuildDim();
 
-            foreach (string style in Styles.SelectMany(s => Children.Select(c => s + c)))
+            foreach (string style in AllStyles)
             {
                 Assert.True(HasRecord(db => db.DimStyleTableId, style), style);
             }
@@ -90,7 +92,7 @@ namespace MelveVio.Tests
             Assert.Equal("Cn_Cotation", list.SelectedItem);
 
             // A drawing that has the styles keeps its own, the template's are not copied over them.
-            Open(Styles.SelectMany(s => Children.Select(c => "DIMSTYLE\t" + s + c)).ToArray());
+            Open(Records);
             Func<DimStyleTableRecord> own = () => Application.DocumentManager.MdiActiveDocument.Database.DimStyleTableId.GetObject<DimStyleTable>()["Cn_Cotation"].GetObject<DimStyleTableRecord>();
             DimStyleTableRecord before = own();
             BuildDim();
@@ -101,7 +103,7 @@ namespace MelveVio.Tests
         [Fact]
         public void CnCotationButton_TemplateLackingAChildCopiesNothingAndAlerts()
         {
-            Template(Styles.SelectMany(s => Children.Select(c => "DIMSTYLE\t" + s + c)).Where(r => !r.EndsWith("Pouces$7")).ToArray());
+            Template(Records.Where(r => !r.EndsWith("Pouces$7")).ToArray());
             DimControl dim = BuildDim();
 
             Raise(Field<Button>(dim, "cmdCn"), "Click");
@@ -109,7 +111,7 @@ namespace MelveVio.Tests
             Assert.Contains("Le style 'Cn_Cotation' est introuvable", CommandLine.ToString());
             Assert.False(HasRecord(db => db.DimStyleTableId, "Cn_Cotation"));
 
-            Template(Styles.SelectMany(s => Children.Select(c => "DIMSTYLE\t" + s + c)).ToArray());
+            Template(Records);
             Raise(Field<Button>(dim, "cmdCn"), "Click");
 
             Assert.True(HasRecord(db => db.DimStyleTableId, "Cn_Cotation_Pouces$7"));
